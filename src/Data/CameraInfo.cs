@@ -61,8 +61,8 @@ namespace WatcherCommons.Data
             return JsonConvert.DeserializeObject<List<CameraInfo>>(sr.ReadToEnd());
         }
         /// <summary>
-        /// Writes from the start without truncating, so if the stream already held longer content,
-        /// its old tail stays after the new JSON.
+        /// Writes from the start and ends the stream where the new JSON ends, so the stream holds
+        /// exactly the new JSON.
         /// </summary>
         public static void ToJSON(Stream s, List<CameraInfo> ci)
         {
@@ -74,6 +74,7 @@ namespace WatcherCommons.Data
             // Flush is needed because the writer is never disposed; disposing it would also close
             // the caller's stream.
             sw.Flush();
+            s.SetLength(s.Position);
         }
     }
 }

@@ -44,8 +44,8 @@ namespace WatcherCommons.Data
             return JsonConvert.DeserializeObject<ControlCommand>(strgm);
         }
         /// <summary>
-        /// Overwrites from position zero without truncating, and flushes instead of disposing so
-        /// the caller's stream stays open.
+        /// Overwrites from position zero and ends the stream where the new JSON ends, and flushes
+        /// instead of disposing so the caller's stream stays open.
         /// </summary>
         public static void ToJSON(Stream s, ControlCommand cc)
         {
@@ -55,6 +55,7 @@ namespace WatcherCommons.Data
             StreamWriter sw = new StreamWriter(s);
             sw.Write(aux);
             sw.Flush();
+            s.SetLength(s.Position);
         }
     }
 }
