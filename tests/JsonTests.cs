@@ -8,7 +8,7 @@ namespace WatcherCommons.Tests
     public class JsonTests
     {
         /// <summary>
-        /// A longer command is written first, so a tail left by the shorter one would break the read.
+        /// A longer command is written first, so its tail, if left after the shorter one, would break the read.
         /// </summary>
         [Fact]
         public void ControlCommandReadsBackTheLastCommandWritten()
