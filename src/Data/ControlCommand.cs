@@ -40,8 +40,7 @@ namespace WatcherCommons.Data
             s.Position = 0;
 
             StreamReader sr = new StreamReader(s);
-            string strgm = sr.ReadToEnd();
-            return JsonConvert.DeserializeObject<ControlCommand>(strgm);
+            return JsonConvert.DeserializeObject<ControlCommand>(sr.ReadToEnd());
         }
         /// <summary>
         /// Overwrites from position zero and ends the stream where the new JSON ends, and flushes
