@@ -68,9 +68,8 @@ namespace WatcherCommons.Data
         {
             s.Position = 0;
 
-            string aux = JsonConvert.SerializeObject(ci);
             StreamWriter sw = new StreamWriter(s);
-            sw.Write(aux);
+            sw.Write(JsonConvert.SerializeObject(ci));
             // Flush is needed because the writer is never disposed; disposing it would also close
             // the caller's stream.
             sw.Flush();

@@ -50,9 +50,8 @@ namespace WatcherCommons.Data
         {
             s.Position = 0;
 
-            string aux = JsonConvert.SerializeObject(cc);
             StreamWriter sw = new StreamWriter(s);
-            sw.Write(aux);
+            sw.Write(JsonConvert.SerializeObject(cc));
             sw.Flush();
             s.SetLength(s.Position);
         }
